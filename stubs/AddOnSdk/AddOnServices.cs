@@ -67,16 +67,16 @@ namespace RemoteDesktopManager.AddOn
             }
         }
 
-        /// <summary>
-        /// Asks the host for the application's installation path: the host setting, the environment
-        /// variable INSTALLATION_PATH_ followed by the letters and digits of the name in upper case
-        /// (INSTALLATION_PATH_TERATERMPRO), or else the registered default where that folder exists.
-        /// </summary>
         public static bool EnsureConfiguredInstallationPath(string name)
         {
             return !string.IsNullOrEmpty(GetInstallationPath(name));
         }
 
+        /// <summary>
+        /// Asks the host for the application's installation path: the host setting, the environment
+        /// variable INSTALLATION_PATH_ followed by the letters and digits of the name in upper case
+        /// (INSTALLATION_PATH_TERATERMPRO), or else the registered default where that folder exists.
+        /// </summary>
         public static string GetInstallationPath(string name)
         {
             string setting = Environment.GetEnvironmentVariable("INSTALLATION_PATH_" + new string(name.Where(char.IsLetterOrDigit).ToArray()).ToUpperInvariant());
