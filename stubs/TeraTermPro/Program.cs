@@ -1,6 +1,8 @@
 // Stands in for the terminal emulator ttermpro.exe, which is not rebuilt: it writes each argument
-// it received on its own line to standard output and exits.
+// it received on its own line to standard output, then the lines of the macro that /M= names, as
+// the emulator reads that macro to run it, and exits.
 using System;
+using System.IO;
 
 namespace TeraTermPro
 {
@@ -11,6 +13,18 @@ namespace TeraTermPro
             foreach (string argument in args)
             {
                 Console.WriteLine(argument);
+            }
+
+            foreach (string argument in args)
+            {
+                if (argument.StartsWith("/M=") && File.Exists(argument.Substring(3)))
+                {
+                    Console.WriteLine("Macro " + argument.Substring(3) + ":");
+                    foreach (string line in File.ReadAllLines(argument.Substring(3)))
+                    {
+                        Console.WriteLine(line);
+                    }
+                }
             }
         }
     }
