@@ -242,11 +242,22 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
 
             if (!File.Exists(path))
             {
+                DeleteMacroFile(macroFilename);
                 AddOnServices.ShowWarningMessage(Resources.MsgUnableToFindExecutable);
                 return null;
             }
 
-            return Process.Start(path, argumentBuilder.ToString());
+            var process = Process.Start(path, argumentBuilder.ToString());
+
+            // The generated macro can hold the password in plain text, so it is deleted once the
+            // emulator that runs it has exited.
+            if (!string.IsNullOrEmpty(macroFilename))
+            {
+                process.Exited += (sender, e) => DeleteMacroFile(macroFilename);
+                process.EnableRaisingEvents = true;
+            }
+
+            return process;
         }
 
         public override ISessionEditorUserControl CreateEditor()
@@ -383,7 +394,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
         private string CreateAutoLoginFile(string userKey, string passwordKey, string username, string password)
         {
             // A new GUID keeps concurrent sessions from overwriting each other's macro. The file
-            // stays in the temp directory after the process starts.
+            // is deleted once the process exits.
             string filename = Path.Combine(AddOnServices.TempDirectory, Guid.NewGuid() + ".ttl");
 
             try
@@ -414,6 +425,23 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
         private static string EscapeMacroString(string value)
         {
             return string.IsNullOrEmpty(value) ? value : value.Replace("'", "'#39'");
+        }
+
+        private static void DeleteMacroFile(string filename)
+        {
+            if (string.IsNullOrEmpty(filename))
+            {
+                return;
+            }
+
+            try
+            {
+                File.Delete(filename);
+            }
+            catch (Exception e)
+            {
+                AddOnServices.LogSilentError(e);
+            }
         }
 
         private string CreatePauseFile()

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using RemoteDesktopManager.AddOn.TeraTermProAddOn;
 using Xunit;
 
@@ -112,7 +113,8 @@ namespace TeraTermProAddOnTests
         public void AMissingEmulatorIsReportedAndNotStarted()
         {
             var addOn = Host.AddOn(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName);
-            string xml = new TeraTermProConfiguration { Host = "box" }.ToXml();
+            string xml = new TeraTermProConfiguration { Host = "box", AutoLogin = true, Password = "pw" }.ToXml();
+            string[] macros = Directory.GetFiles(Path.GetTempPath(), "*.ttl");
 
             string errors = Host.Errors(() =>
             {
@@ -121,6 +123,7 @@ namespace TeraTermProAddOnTests
             });
 
             Assert.Contains("Unable to find ttermpro.exe", errors);
+            Assert.Empty(Directory.GetFiles(Path.GetTempPath(), "*.ttl").Except(macros));
         }
 
         [Fact]

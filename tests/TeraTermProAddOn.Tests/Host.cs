@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using RemoteDesktopManager.AddOn;
@@ -29,18 +30,56 @@ namespace TeraTermProAddOnTests
             return new TeraTermProAddOn();
         }
 
+        /// <summary>
+        /// What the last started stand-in wrote: the emulator inherits the host's standard output,
+        /// so that is pointed at a file while it runs.
+        /// </summary>
+        private static string[] output;
+
         public static string Arguments(TeraTermProConfiguration configuration)
         {
-            Process process = AddOn().ConnectExternal(configuration.ToXml());
-            process.WaitForExit();
+            string outputFile = Path.GetTempFileName();
+            int standardOutput = dup(1);
+            Process process;
+            using (var stream = new FileStream(outputFile, FileMode.Open))
+            {
+                dup2(stream.SafeFileHandle.DangerousGetHandle().ToInt32(), 1);
+                try
+                {
+                    process = AddOn().ConnectExternal(configuration.ToXml());
+                    process.WaitForExit();
+                }
+                finally
+                {
+                    dup2(standardOutput, 1);
+                    close(standardOutput);
+                }
+            }
+
             Assert.Equal(0, process.ExitCode);
+            output = File.ReadAllLines(outputFile);
+            File.Delete(outputFile);
             return process.StartInfo.Arguments;
         }
 
+        /// <summary>
+        /// The macro as the emulator read it; the add-on has deleted the file once it exited.
+        /// </summary>
         public static string[] MacroLines(string arguments)
         {
-            return File.ReadAllLines(Regex.Match(arguments, "/M=\"([^\"]+)\"").Groups[1].Value);
+            string macro = Regex.Match(arguments, "/M=\"([^\"]+)\"").Groups[1].Value;
+            Assert.False(File.Exists(macro));
+            return output.Skip(Array.IndexOf(output, "Macro " + macro + ":") + 1).ToArray();
         }
+
+        [DllImport("libc")]
+        private static extern int dup(int fd);
+
+        [DllImport("libc")]
+        private static extern int dup2(int fd, int fd2);
+
+        [DllImport("libc")]
+        private static extern int close(int fd);
 
         public static string Errors(Action action)
         {
