@@ -17,10 +17,11 @@ namespace TeraTermPro
 
             foreach (string argument in args)
             {
-                if (argument.StartsWith("/M=") && File.Exists(argument.Substring(3)))
+                string macro = argument.StartsWith("/M=") ? argument.Substring(3) : null;
+                if (macro != null && File.Exists(macro))
                 {
-                    Console.WriteLine("Macro " + argument.Substring(3) + ":");
-                    foreach (string line in File.ReadAllLines(argument.Substring(3)))
+                    Console.WriteLine("Macro " + macro + ":");
+                    foreach (string line in File.ReadAllLines(macro))
                     {
                         Console.WriteLine(line);
                     }
