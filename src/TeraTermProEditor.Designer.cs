@@ -28,16 +28,16 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
         /// </summary>
         private void InitializeComponent()
         {
-            this.tabControlA = new System.Windows.Forms.TabControl();
+            this.tabControl = new System.Windows.Forms.TabControl();
             this.tpGeneral = new System.Windows.Forms.TabPage();
-            this.groupBoxA = new System.Windows.Forms.GroupBox();
+            this.gbConnection = new System.Windows.Forms.GroupBox();
             this.rbNoConnection = new System.Windows.Forms.RadioButton();
             this.gbPlayback = new System.Windows.Forms.GroupBox();
             this.butSelectPlayback = new System.Windows.Forms.Button();
-            this.lblFileName3 = new System.Windows.Forms.Label();
+            this.lblPlaybackFilename = new System.Windows.Forms.Label();
             this.txtPlaybackFilename = new System.Windows.Forms.TextBox();
             this.rbPlayback = new System.Windows.Forms.RadioButton();
-            this.pictureBoxA = new System.Windows.Forms.PictureBox();
+            this.pictureBoxGeneral = new System.Windows.Forms.PictureBox();
             this.gbTcpIp = new System.Windows.Forms.GroupBox();
             this.rbTelnet = new System.Windows.Forms.RadioButton();
             this.rbSSH = new System.Windows.Forms.RadioButton();
@@ -62,7 +62,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.lblKeywords = new System.Windows.Forms.Label();
             this.txtPasswordKeyword = new System.Windows.Forms.TextBox();
             this.txtUsernameKeyword = new System.Windows.Forms.TextBox();
-            this.pictureBoxB = new System.Windows.Forms.PictureBox();
+            this.pictureBoxAutoLoginMacro = new System.Windows.Forms.PictureBox();
             this.butPassword = new System.Windows.Forms.Button();
             this.txtUserName = new System.Windows.Forms.TextBox();
             this.lblPassword = new System.Windows.Forms.Label();
@@ -89,41 +89,41 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.txtSetupFilename = new System.Windows.Forms.TextBox();
             this.lblOtherParameters = new System.Windows.Forms.Label();
             this.txtOtherParameters = new System.Windows.Forms.TextBox();
-            this.pictureBoxC = new System.Windows.Forms.PictureBox();
+            this.pictureBoxOtherParameters = new System.Windows.Forms.PictureBox();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.chkAlwaysAskForPassword = new System.Windows.Forms.CheckBox();
-            this.tabControlA.SuspendLayout();
+            this.tabControl.SuspendLayout();
             this.tpGeneral.SuspendLayout();
-            this.groupBoxA.SuspendLayout();
+            this.gbConnection.SuspendLayout();
             this.gbPlayback.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxA)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxGeneral)).BeginInit();
             this.gbTcpIp.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numHostPort)).BeginInit();
             this.gbSerialPort.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numComPort)).BeginInit();
             this.tpAutoLoginMacro.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxB)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxAutoLoginMacro)).BeginInit();
             this.tpOtherParameters.SuspendLayout();
             this.groupBox2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxC)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxOtherParameters)).BeginInit();
             this.SuspendLayout();
             // 
-            // tabControlA
+            // tabControl
             // 
-            this.tabControlA.Controls.Add(this.tpGeneral);
-            this.tabControlA.Controls.Add(this.tpAutoLoginMacro);
-            this.tabControlA.Controls.Add(this.tpOtherParameters);
-            this.tabControlA.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlA.Location = new System.Drawing.Point(0, 0);
-            this.tabControlA.Name = "tabControlA";
-            this.tabControlA.SelectedIndex = 0;
-            this.tabControlA.Size = new System.Drawing.Size(493, 347);
-            this.tabControlA.TabIndex = 0;
+            this.tabControl.Controls.Add(this.tpGeneral);
+            this.tabControl.Controls.Add(this.tpAutoLoginMacro);
+            this.tabControl.Controls.Add(this.tpOtherParameters);
+            this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl.Location = new System.Drawing.Point(0, 0);
+            this.tabControl.Name = "tabControl";
+            this.tabControl.SelectedIndex = 0;
+            this.tabControl.Size = new System.Drawing.Size(493, 347);
+            this.tabControl.TabIndex = 0;
             // 
             // tpGeneral
             // 
-            this.tpGeneral.Controls.Add(this.groupBoxA);
+            this.tpGeneral.Controls.Add(this.gbConnection);
             this.tpGeneral.Location = new System.Drawing.Point(4, 22);
             this.tpGeneral.Name = "tpGeneral";
             this.tpGeneral.Padding = new System.Windows.Forms.Padding(3);
@@ -132,22 +132,22 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.tpGeneral.Text = "General";
             this.tpGeneral.UseVisualStyleBackColor = true;
             // 
-            // groupBoxA
+            // gbConnection
             // 
-            this.groupBoxA.Controls.Add(this.rbNoConnection);
-            this.groupBoxA.Controls.Add(this.gbPlayback);
-            this.groupBoxA.Controls.Add(this.rbPlayback);
-            this.groupBoxA.Controls.Add(this.pictureBoxA);
-            this.groupBoxA.Controls.Add(this.gbTcpIp);
-            this.groupBoxA.Controls.Add(this.gbSerialPort);
-            this.groupBoxA.Controls.Add(this.rbTcpIp);
-            this.groupBoxA.Controls.Add(this.rbSerialPort);
-            this.groupBoxA.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.groupBoxA.Location = new System.Drawing.Point(3, 3);
-            this.groupBoxA.Name = "groupBoxA";
-            this.groupBoxA.Size = new System.Drawing.Size(479, 315);
-            this.groupBoxA.TabIndex = 0;
-            this.groupBoxA.TabStop = false;
+            this.gbConnection.Controls.Add(this.rbNoConnection);
+            this.gbConnection.Controls.Add(this.gbPlayback);
+            this.gbConnection.Controls.Add(this.rbPlayback);
+            this.gbConnection.Controls.Add(this.pictureBoxGeneral);
+            this.gbConnection.Controls.Add(this.gbTcpIp);
+            this.gbConnection.Controls.Add(this.gbSerialPort);
+            this.gbConnection.Controls.Add(this.rbTcpIp);
+            this.gbConnection.Controls.Add(this.rbSerialPort);
+            this.gbConnection.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gbConnection.Location = new System.Drawing.Point(3, 3);
+            this.gbConnection.Name = "gbConnection";
+            this.gbConnection.Size = new System.Drawing.Size(479, 315);
+            this.gbConnection.TabIndex = 0;
+            this.gbConnection.TabStop = false;
             // 
             // rbNoConnection
             // 
@@ -166,7 +166,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.gbPlayback.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
             this.gbPlayback.Controls.Add(this.butSelectPlayback);
-            this.gbPlayback.Controls.Add(this.lblFileName3);
+            this.gbPlayback.Controls.Add(this.lblPlaybackFilename);
             this.gbPlayback.Controls.Add(this.txtPlaybackFilename);
             this.gbPlayback.Location = new System.Drawing.Point(68, 169);
             this.gbPlayback.Name = "gbPlayback";
@@ -186,14 +186,14 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.butSelectPlayback.UseVisualStyleBackColor = true;
             this.butSelectPlayback.Click += new System.EventHandler(this.butSelectPlayback_Click);
             // 
-            // lblFileName3
+            // lblPlaybackFilename
             // 
-            this.lblFileName3.AutoSize = true;
-            this.lblFileName3.Location = new System.Drawing.Point(6, 17);
-            this.lblFileName3.Name = "lblFileName3";
-            this.lblFileName3.Size = new System.Drawing.Size(49, 13);
-            this.lblFileName3.TabIndex = 6;
-            this.lblFileName3.Text = "Filename";
+            this.lblPlaybackFilename.AutoSize = true;
+            this.lblPlaybackFilename.Location = new System.Drawing.Point(6, 17);
+            this.lblPlaybackFilename.Name = "lblPlaybackFilename";
+            this.lblPlaybackFilename.Size = new System.Drawing.Size(49, 13);
+            this.lblPlaybackFilename.TabIndex = 6;
+            this.lblPlaybackFilename.Text = "Filename";
             // 
             // txtPlaybackFilename
             // 
@@ -215,14 +215,14 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.rbPlayback.UseVisualStyleBackColor = true;
             this.rbPlayback.CheckedChanged += new System.EventHandler(this.rb_CheckedChanged);
             // 
-            // pictureBoxA
+            // pictureBoxGeneral
             // 
-            this.pictureBoxA.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBoxA.Location = new System.Drawing.Point(17, 20);
-            this.pictureBoxA.Name = "pictureBoxA";
-            this.pictureBoxA.Size = new System.Drawing.Size(32, 32);
-            this.pictureBoxA.TabIndex = 14;
-            this.pictureBoxA.TabStop = false;
+            this.pictureBoxGeneral.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBoxGeneral.Location = new System.Drawing.Point(17, 20);
+            this.pictureBoxGeneral.Name = "pictureBoxGeneral";
+            this.pictureBoxGeneral.Size = new System.Drawing.Size(32, 32);
+            this.pictureBoxGeneral.TabIndex = 14;
+            this.pictureBoxGeneral.TabStop = false;
             // 
             // gbTcpIp
             // 
@@ -406,7 +406,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.groupBox1.Controls.Add(this.lblKeywords);
             this.groupBox1.Controls.Add(this.txtPasswordKeyword);
             this.groupBox1.Controls.Add(this.txtUsernameKeyword);
-            this.groupBox1.Controls.Add(this.pictureBoxB);
+            this.groupBox1.Controls.Add(this.pictureBoxAutoLoginMacro);
             this.groupBox1.Controls.Add(this.butPassword);
             this.groupBox1.Controls.Add(this.txtUserName);
             this.groupBox1.Controls.Add(this.lblPassword);
@@ -502,14 +502,14 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.txtUsernameKeyword.Size = new System.Drawing.Size(130, 20);
             this.txtUsernameKeyword.TabIndex = 6;
             // 
-            // pictureBoxB
+            // pictureBoxAutoLoginMacro
             // 
-            this.pictureBoxB.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBoxB.Location = new System.Drawing.Point(17, 20);
-            this.pictureBoxB.Name = "pictureBoxB";
-            this.pictureBoxB.Size = new System.Drawing.Size(32, 32);
-            this.pictureBoxB.TabIndex = 14;
-            this.pictureBoxB.TabStop = false;
+            this.pictureBoxAutoLoginMacro.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBoxAutoLoginMacro.Location = new System.Drawing.Point(17, 20);
+            this.pictureBoxAutoLoginMacro.Name = "pictureBoxAutoLoginMacro";
+            this.pictureBoxAutoLoginMacro.Size = new System.Drawing.Size(32, 32);
+            this.pictureBoxAutoLoginMacro.TabIndex = 14;
+            this.pictureBoxAutoLoginMacro.TabStop = false;
             // 
             // butPassword
             // 
@@ -598,7 +598,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.groupBox2.Controls.Add(this.txtSetupFilename);
             this.groupBox2.Controls.Add(this.lblOtherParameters);
             this.groupBox2.Controls.Add(this.txtOtherParameters);
-            this.groupBox2.Controls.Add(this.pictureBoxC);
+            this.groupBox2.Controls.Add(this.pictureBoxOtherParameters);
             this.groupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox2.Location = new System.Drawing.Point(3, 3);
             this.groupBox2.Name = "groupBox2";
@@ -657,7 +657,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.butSelectKeyboard.TabIndex = 4;
             this.butSelectKeyboard.Text = "...";
             this.butSelectKeyboard.UseVisualStyleBackColor = true;
-            this.butSelectKeyboard.Click += new System.EventHandler(this.butSelectKeybord_Click);
+            this.butSelectKeyboard.Click += new System.EventHandler(this.butSelectKeyboard_Click);
             // 
             // lblKeybordFilename
             // 
@@ -783,14 +783,14 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.txtOtherParameters.Size = new System.Drawing.Size(269, 20);
             this.txtOtherParameters.TabIndex = 11;
             // 
-            // pictureBoxC
+            // pictureBoxOtherParameters
             // 
-            this.pictureBoxC.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBoxC.Location = new System.Drawing.Point(17, 20);
-            this.pictureBoxC.Name = "pictureBoxC";
-            this.pictureBoxC.Size = new System.Drawing.Size(32, 32);
-            this.pictureBoxC.TabIndex = 14;
-            this.pictureBoxC.TabStop = false;
+            this.pictureBoxOtherParameters.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBoxOtherParameters.Location = new System.Drawing.Point(17, 20);
+            this.pictureBoxOtherParameters.Name = "pictureBoxOtherParameters";
+            this.pictureBoxOtherParameters.Size = new System.Drawing.Size(32, 32);
+            this.pictureBoxOtherParameters.TabIndex = 14;
+            this.pictureBoxOtherParameters.TabStop = false;
             // 
             // chkAlwaysAskForPassword
             // 
@@ -806,16 +806,16 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             // TeraTermProEditor
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.Controls.Add(this.tabControlA);
+            this.Controls.Add(this.tabControl);
             this.Name = "TeraTermProEditor";
             this.Size = new System.Drawing.Size(493, 347);
-            this.tabControlA.ResumeLayout(false);
+            this.tabControl.ResumeLayout(false);
             this.tpGeneral.ResumeLayout(false);
-            this.groupBoxA.ResumeLayout(false);
-            this.groupBoxA.PerformLayout();
+            this.gbConnection.ResumeLayout(false);
+            this.gbConnection.PerformLayout();
             this.gbPlayback.ResumeLayout(false);
             this.gbPlayback.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxA)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxGeneral)).EndInit();
             this.gbTcpIp.ResumeLayout(false);
             this.gbTcpIp.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numHostPort)).EndInit();
@@ -824,21 +824,21 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             this.tpAutoLoginMacro.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxB)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxAutoLoginMacro)).EndInit();
             this.tpOtherParameters.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxC)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxOtherParameters)).EndInit();
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private System.Windows.Forms.TabControl tabControlA;
+        private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage tpGeneral;
-        private System.Windows.Forms.GroupBox groupBoxA;
-        private System.Windows.Forms.PictureBox pictureBoxA;
+        private System.Windows.Forms.GroupBox gbConnection;
+        private System.Windows.Forms.PictureBox pictureBoxGeneral;
         private System.Windows.Forms.GroupBox gbTcpIp;
         private System.Windows.Forms.RadioButton rbTcpIp;
         private System.Windows.Forms.RadioButton rbSerialPort;
@@ -846,14 +846,14 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
         private System.Windows.Forms.Label lblComPort;
         private System.Windows.Forms.GroupBox gbPlayback;
         private System.Windows.Forms.Button butSelectPlayback;
-        private System.Windows.Forms.Label lblFileName3;
+        private System.Windows.Forms.Label lblPlaybackFilename;
         private System.Windows.Forms.TextBox txtPlaybackFilename;
         private System.Windows.Forms.RadioButton rbPlayback;
         private System.Windows.Forms.TabPage tpOtherParameters;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label lblOtherParameters;
         private System.Windows.Forms.TextBox txtOtherParameters;
-        private System.Windows.Forms.PictureBox pictureBoxC;
+        private System.Windows.Forms.PictureBox pictureBoxOtherParameters;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private System.Windows.Forms.Label lblPort;
         private System.Windows.Forms.NumericUpDown numHostPort;
@@ -871,7 +871,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
         private System.Windows.Forms.TextBox txtSetupFilename;
         private System.Windows.Forms.TabPage tpAutoLoginMacro;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.PictureBox pictureBoxB;
+        private System.Windows.Forms.PictureBox pictureBoxAutoLoginMacro;
         private System.Windows.Forms.Label lblKeywords;
         private System.Windows.Forms.TextBox txtPasswordKeyword;
         private System.Windows.Forms.TextBox txtUsernameKeyword;

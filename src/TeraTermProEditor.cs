@@ -16,9 +16,9 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
         {
             InitializeComponent();
 
-            pictureBoxA.Image = Resources.TeraTermProLarge;
-            pictureBoxB.Image = Resources.TeraTermProLarge;
-            pictureBoxC.Image = Resources.TeraTermProLarge;
+            pictureBoxGeneral.Image = Resources.TeraTermProLarge;
+            pictureBoxAutoLoginMacro.Image = Resources.TeraTermProLarge;
+            pictureBoxOtherParameters.Image = Resources.TeraTermProLarge;
 
             butPassword.Image = AddOnServices.GetResourceImage("ViewSmall");
 
@@ -392,7 +392,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             SetControlStates();
         }
 
-        private void butSelectKeybord_Click(object sender, EventArgs e)
+        private void butSelectKeyboard_Click(object sender, EventArgs e)
         {
             openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
             // The keyboard and setup pickers offer a default file name, while the other pickers
