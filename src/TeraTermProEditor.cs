@@ -73,7 +73,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
                 }
                 if (!string.IsNullOrEmpty(txtPlaybackFilename.Text))
                 {
-                    return System.IO.Path.GetFileNameWithoutExtension(txtPlaybackFilename.Text);
+                    return Path.GetFileNameWithoutExtension(txtPlaybackFilename.Text);
                 }
                 return string.Empty;
             }
@@ -159,7 +159,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             txtHost.Text = o.Host;
             // Both NumericUpDown assignments throw when the stored value is outside the control
             // range, 0 to 99999 for the host port and 1 to 256 for the COM port.
-            numHostPort.Value = (decimal)o.Port;
+            numHostPort.Value = o.Port;
             // Exactly one of the two radio buttons is set, so a stored Telnet value of false
             // always shows the session as SSH.
             rbTelnet.Checked = o.Telnet;
@@ -327,14 +327,14 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             // Username and password are typed only when auto login is on and the repository is not
             // supplying them; these Enabled states also decide what SaveFromControls writes and
             // what CanSaveFromControls requires.
-            bool tempEnabled = chkAutoLogin.Checked && !usingCredentialRepository;
-            this.lblUserName.Enabled = tempEnabled;
-            this.txtUserName.Enabled = tempEnabled;
+            bool credentialsEnabled = chkAutoLogin.Checked && !usingCredentialRepository;
+            this.lblUserName.Enabled = credentialsEnabled;
+            this.txtUserName.Enabled = credentialsEnabled;
             // With "always ask" checked the password is not stored, so the field is disabled,
             // SaveFromControls writes an empty password and validation does not demand one.
-            this.lblPassword.Enabled = tempEnabled && !chkAlwaysAskForPassword.Checked;
-            this.txtPassword.Enabled = tempEnabled && !chkAlwaysAskForPassword.Checked;
-            this.butPassword.Enabled = tempEnabled && !chkAlwaysAskForPassword.Checked;
+            this.lblPassword.Enabled = credentialsEnabled && !chkAlwaysAskForPassword.Checked;
+            this.txtPassword.Enabled = credentialsEnabled && !chkAlwaysAskForPassword.Checked;
+            this.butPassword.Enabled = credentialsEnabled && !chkAlwaysAskForPassword.Checked;
             this.chkAlwaysAskForPassword.Enabled = !usingCredentialRepository;
             txtUsernameKeyword.Enabled = chkAutoLogin.Checked;
             txtPasswordKeyword.Enabled = chkAutoLogin.Checked;
