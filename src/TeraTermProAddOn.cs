@@ -31,8 +31,8 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
             string display = "Tera Term Pro (ttermpro.exe) Installation Path";
             string information = string.Empty;
             string website = "http://downloads.example/teraterm.html";
-            System.Drawing.Image smallImage = Resources.TeraTermProSmall;
-            System.Drawing.Image image = Resources.TeraTermProLarge;
+            Image smallImage = Resources.TeraTermProSmall;
+            Image image = Resources.TeraTermProLarge;
 
             AddOnServices.RegisterInstallationPath(preference, name, path, executables, display, information, website, smallImage, image);
         }
@@ -407,7 +407,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
                 content.Add("wait   PasswordPrompt");
                 content.Add(string.Format("sendln '{0}'", EscapeMacroString(password)));
 
-                File.WriteAllLines(filename, content.ToArray());
+                File.WriteAllLines(filename, content);
 
                 return filename;
             }
@@ -456,7 +456,7 @@ namespace RemoteDesktopManager.AddOn.TeraTermProAddOn
                 content.Add("pause 1");
                 content.Add(string.Empty);
 
-                File.WriteAllLines(filename, content.ToArray());
+                File.WriteAllLines(filename, content);
 
                 return filename;
             }
